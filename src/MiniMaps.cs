@@ -22,9 +22,9 @@ public class MiniMaps : MonoBehaviour
 
         for (int i = 0; i < FindEmenys.Length; i++)
         {
-            if (Vector3.Distance(emeny[i].transform.position, transform.position) > SwitchDistance)
+            if (Vector3.Distance(FindEmenys[i].transform.position, transform.position) > SwitchDistance)
             {
-                help.LookAt(emeny[i].transform);
+                help.LookAt(FindEmenys[i].transform);
                 border[i].transform.position = transform.position + SwitchDistance * help.forward;
             }
         }
